@@ -21,7 +21,7 @@ namespace ClsGenTable
                 ClsWelcomeImageModel image = welcomeImageList[i];
                 string file = FolderName + "/" + image.ImageFileName?.Replace(" ", "_").Trim();
                 html += "<tr><td>" + (i + 1) + "</td><td>" + productLevelList.Find(x => x.ProductLevelID == image.ProductLevelID)?.ProductLevelName + "</td><td>"
-                    + (File.Exists(PhysicalPath + file) ? "<img src=\"../" + file + "\">" : image.ImageFileName)
+                    + (File.Exists(PhysicalPath + file) ? "<img src=\"../" + HttpUtility.HtmlEncode(file) + "\">" : HttpUtility.HtmlEncode(image.ImageFileName))
                     + "</td><td><a href=\"?del=1&id=" + image.WelcomeImageID + "\" onclick=\"return confirm('" + txtLabel[4] + "');\">" + txtLabel[3] + "</a></td></tr>";
             }
             html += "</table>";
