@@ -32,10 +32,8 @@ public partial class WelcomeImage_listWelcomeImage : System.Web.UI.Page
 
     protected void connectDB()
     {
-        string Ser = "";
-        string Db = "";
-        Ser = System.Web.Configuration.WebConfigurationManager.AppSettings["DBServer"].ToString();
-        Db = System.Web.Configuration.WebConfigurationManager.AppSettings["DBName"].ToString();
+        string Ser = System.Web.Configuration.WebConfigurationManager.AppSettings["DBServer"].ToString();
+        string Db = System.Web.Configuration.WebConfigurationManager.AppSettings["DBName"].ToString();
         conn = db.EstablishConnection(Ser, Db);
     }
 
@@ -102,15 +100,13 @@ public partial class WelcomeImage_listWelcomeImage : System.Web.UI.Page
 
     protected void deletePicture(int id, string folderName)
     {
-        List<ClsWelcomeImageModel> welcomeImageList = new List<ClsWelcomeImageModel>();
-        welcomeImageList = welcomeService.getWelcomeImage(db, conn, id);
+        List<ClsWelcomeImageModel> welcomeImageList = welcomeService.getWelcomeImage(db, conn, id);
         if (welcomeImageList == null || welcomeImageList.Count == 0 || welcomeImageList[0].ImageFileName == null)
         {
             return;
         }
 
-        string path = "";
-        path = Request.PhysicalApplicationPath + folderName + "/" + welcomeImageList[0].ImageFileName.Replace(" ", "_").Trim();
+        string path = Request.PhysicalApplicationPath + folderName + "/" + welcomeImageList[0].ImageFileName.Replace(" ", "_").Trim();
         /** delete exist image at the same path **/
         if (System.IO.File.Exists(path))
         {
@@ -133,8 +129,7 @@ public partial class WelcomeImage_listWelcomeImage : System.Web.UI.Page
         pathDirectory += "\\Resources\\";
         pathDirectory += lgSrc;
 
-        List<Language_Data> data = new List<Language_Data>();
-        data = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40012, -1, -1, lang, pathDirectory);
+        List<Language_Data> data = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40012, -1, -1, lang, pathDirectory);
 
         Label1.Text = data[0].Lang;
 
